@@ -1,0 +1,93 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+using Microsoft.Practices.EnterpriseLibrary.Validation;
+using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
+using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition;
+using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Capabilities;
+using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Imaging;
+using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Physics;
+
+namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
+{
+	[DataContract(Namespace = FSDConstants.DataContractNamespace)]
+	public class FSDServerCapabilities : ImageServerCapabilities
+	{
+		#region Constructor
+
+		/// <summary>
+		/// Sizes both channel lists from the counts and gives each entry default capabilities;
+		/// negative counts throw before anything is built.
+		/// </summary>
+		public FSDServerCapabilities(int numberOfChannels, int numberOfMathChannels)
+		{
+			if (numberOfChannels < 0)
+			{
+				throw new ArgumentOutOfRangeException(nameof(numberOfChannels), "Number of channels cannot be negative");
+			}
+
+		    if (numberOfMathChannels < 0)
+		    {
+		        throw new ArgumentOutOfRangeException(nameof(numberOfMathChannels), "Number of math channels cannot be negative");
+		    }
+
+			// The counts are kept as capabilities so that a state's channel count can be checked
+			// against them.
+			NumberOfChannels = new Capability<int>(numberOfChannels);
+		    NumberOfMathChannels = new Capability<int>(numberOfMathChannels);
+
+            FSDChannelCapabilities[] channels = new FSDChannelCapabilities[numberOfChannels];
+            for (int i = 0; i < channels.Length; ++i)
+            {
+                channels[i] = new FSDChannelCapabilities();
+            }
+            ChannelCapabilities = Array.AsReadOnly<ImageChannelCapabilities>(channels);
+
+            FSDMathChannelCapabilities[] mathChannels = new FSDMathChannelCapabilities[numberOfMathChannels];
+            for (int i = 0; i < mathChannels.Length; ++i)
+            {
+                mathChannels[i] = new FSDMathChannelCapabilities();
+            }
+            MathChannelCapabilities = Array.AsReadOnly(mathChannels);
+
+            ConfigurationCapabilities = new FSDConfigurationCapabilities();
+		}
+
+        #endregion
+
+        #region Properties
+
+        [DataMember]
+        public ReadOnlyCollection<FSDMathChannelCapabilities> MathChannelCapabilities { get; set; }
+
+        [DataMember]
+        public Capability<int> NumberOfMathChannels { get; set; }
+
+        [DataMember]
+        public FSDConfigurationCapabilities ConfigurationCapabilities { get; set; }
+
+        #endregion
+
+
+        #region Capabilities
+
+        private Validator GetMathChannelsValidator()
+        {
+            // Applies the count check to the Count property of a math channel collection.
+            return new PropertyValueValidator<ReadOnlyCollection<FSDMathChannelState>>("Count",
+                GetNumberOfMathChannelsValidator());
+        }
+
+        private Validator<int> GetNumberOfMathChannelsValidator()
+        {
+            string validRangeMessage = string.Format(System.Globalization.CultureInfo.InvariantCulture, "There are {0} math channels available.",
+                NumberOfMathChannels.Value);
+            // Minimum and maximum are both the available count, so only an exact match passes; for
+            // example, with 2 available, both 1 and 3 are rejected.
+            return new RangeValidator<int>(NumberOfMathChannels.Value, RangeBoundaryType.Inclusive,
+                NumberOfMathChannels.Value, RangeBoundaryType.Inclusive,
+                "Invalid number of math channels : {0}.  " + validRangeMessage);
+        }
+        #endregion
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
+{
+  /// <summary>
+  /// Data contract for wavelength dispersive mapping settings.
+  /// </summary>
+  [DataContract(Namespace = "http://schemas.example/acquisition/common/wd")]
+  public class WdsMappingSettings
+  {
+    /// <summary>
+    /// TimeSpan dwell time, validated against a TimeSpan range.
+    /// </summary>
+    [DataMember]
+    public TimeSpan DwellTime { get; set; }
+  }
+}
