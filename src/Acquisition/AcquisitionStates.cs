@@ -14,7 +14,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition
 		/// No current acquisition
 		/// </summary>
 		[EnumMember]
-		None = 0,
+		Idle = 0,
 
 		/// <summary>
 		/// Acquitision is underway

@@ -35,7 +35,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Capabilities
                 return;
             }
 
-            if (((acquisitionState & AcquisitionStates.Idle) == 0) &&
+            if ((acquisitionState == AcquisitionStates.Idle) &&
                 ((capability.WriteAccess & WriteAccess.WhenIdle) != 0))
             {
                 return;

@@ -32,6 +32,12 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Capabilities
 		/// Write access is allowed during a paused state
 		/// </summary>
 		[EnumMember]
-		WhenPaused = 4
+		WhenPaused = 4,
+
+		/// <summary>
+		/// Write access is allowed in every acquisition state
+		/// </summary>
+		[EnumMember]
+		AnyState = 8
 	}
 }

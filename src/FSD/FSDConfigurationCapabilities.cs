@@ -81,6 +81,8 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
                 throw new ArgumentException();
             }
 
+            CheckCanChangeNow(currentConfiguration, newConfiguration, acquisitionState, results);
+
             return results;
         }
 

@@ -6,7 +6,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Capabilities;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Imaging;
-using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Physics;
 
 namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
 {
@@ -68,6 +67,41 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
 
         #endregion
 
+        #region Methods
+
+        /// <summary>
+        /// Checks the channels (base check), then the math channel count and each math channel,
+        /// then the configuration; every failure is gathered in one result set.
+        /// </summary>
+        internal override ValidationResults CheckState(object currentSettings, object newSettings, AcquisitionStates acquisitionState)
+        {
+            ValidationResults results = base.CheckState(currentSettings, newSettings, acquisitionState);
+
+            FSDServerState currentState = currentSettings as FSDServerState;
+            FSDServerState newState = newSettings as FSDServerState;
+
+            if (currentState == null || newState == null)
+            {
+                throw new ArgumentException();
+            }
+
+            GetMathChannelsValidator().Validate(newState.MathChannels, results);
+
+            if (currentState.MathChannels != null && currentState.MathChannels.Count == MathChannelCapabilities.Count
+                && newState.MathChannels != null && newState.MathChannels.Count == MathChannelCapabilities.Count)
+            {
+                for (int i = 0; i < MathChannelCapabilities.Count; ++i)
+                {
+                    results.AddAllResults(MathChannelCapabilities[i].CheckState(currentState.MathChannels[i], newState.MathChannels[i], acquisitionState));
+                }
+            }
+
+            results.AddAllResults(ConfigurationCapabilities.CheckState(currentState.ConfigurationData, newState.ConfigurationData, acquisitionState));
+
+            return results;
+        }
+
+        #endregion
 
         #region Capabilities
 
@@ -80,13 +114,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
 
         private Validator<int> GetNumberOfMathChannelsValidator()
         {
-            string validRangeMessage = string.Format(System.Globalization.CultureInfo.InvariantCulture, "There are {0} math channels available.",
-                NumberOfMathChannels.Value);
-            // Minimum and maximum are both the available count, so only an exact match passes; for
-            // example, with 2 available, both 1 and 3 are rejected.
-            return new RangeValidator<int>(NumberOfMathChannels.Value, RangeBoundaryType.Inclusive,
-                NumberOfMathChannels.Value, RangeBoundaryType.Inclusive,
-                "Invalid number of math channels : {0}.  " + validRangeMessage);
+            return GetNumberOfValidator(NumberOfMathChannels.Value, "math channels");
         }
         #endregion
 	}

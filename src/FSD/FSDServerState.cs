@@ -5,7 +5,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Imaging;
-using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Physics;
 
 namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
 {

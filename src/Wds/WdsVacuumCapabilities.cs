@@ -90,7 +90,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
 			{
 				// Added with no key and no validator, so it is not tied to one property.
 				results.AddResult(
-					new ValidationResult( "Mains sync not supported." , typeof(WdsVacuumSettings) , String.Empty ,
+					new ValidationResult( "Microscope vacuum input signal not supported." , typeof(WdsVacuumSettings) , String.Empty ,
 						String.Empty , validator: null ) );
 			}
 

@@ -165,7 +165,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.EBSD.Camera
 
             // Each call compares the current and new value for one property and adds a result if
             // that property cannot change in the given acquisition state.
-            PropertyChangeHelper.CheckCanChangeNow(this, "BinninngMode", acquisitionState, currentState.BinningMode, newState.BinningMode, this.BinningMode, results);
+            PropertyChangeHelper.CheckCanChangeNow(this, "BinningMode", acquisitionState, currentState.BinningMode, newState.BinningMode, this.BinningMode, results);
             PropertyChangeHelper.CheckCanChangeNow(this, "DarkConditionEmulation", acquisitionState, currentState.DarkConditionEmulation, newState.DarkConditionEmulation, this.DarkConditionEmulation, results);
             PropertyChangeHelper.CheckCanChangeNow(this, "ExposureTimeMilliseconds", acquisitionState, currentState.ExposureTimeMilliseconds, newState.ExposureTimeMilliseconds, this.ExposureTimeMilliseconds, results);
             PropertyChangeHelper.CheckCanChangeNow(this, "Gain", acquisitionState, currentState.Gain, newState.Gain, this.Gain, results);

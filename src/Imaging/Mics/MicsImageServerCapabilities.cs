@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Capabilities;
-using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Physics;
 
 namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Imaging.Mics
 {

@@ -4,7 +4,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD;
-using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Physics;
 
 namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Imaging.Mics
 {

@@ -1,5 +1,5 @@
 using System;
-using NORVOLOR.Mustang.Acquisition.CommonData.Saturn.Acquisition;
+using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition;
 
 
 namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds.EventArgs
