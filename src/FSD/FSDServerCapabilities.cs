@@ -87,14 +87,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
 
             GetMathChannelsValidator().Validate(newState.MathChannels, results);
 
-            if (currentState.MathChannels != null && currentState.MathChannels.Count == MathChannelCapabilities.Count
-                && newState.MathChannels != null && newState.MathChannels.Count == MathChannelCapabilities.Count)
-            {
-                for (int i = 0; i < MathChannelCapabilities.Count; ++i)
-                {
-                    results.AddAllResults(MathChannelCapabilities[i].CheckState(currentState.MathChannels[i], newState.MathChannels[i], acquisitionState));
-                }
-            }
+            CheckEach(MathChannelCapabilities, currentState.MathChannels, newState.MathChannels, acquisitionState, results);
 
             results.AddAllResults(ConfigurationCapabilities.CheckState(currentState.ConfigurationData, newState.ConfigurationData, acquisitionState));
 

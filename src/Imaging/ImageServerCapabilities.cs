@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
@@ -55,20 +56,28 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Imaging
             new PropertyValueValidator<ReadOnlyCollection<ChannelState>>("Count",
                 GetNumberOfValidator(ChannelCapabilities.Count, "channels")).Validate(newState.Channels, results);
 
-            if (HasOnePerCapability(currentState.Channels) && HasOnePerCapability(newState.Channels))
-            {
-                for (int i = 0; i < ChannelCapabilities.Count; ++i)
-                {
-                    results.AddAllResults(ChannelCapabilities[i].CheckState(currentState.Channels[i], newState.Channels[i], acquisitionState));
-                }
-            }
+            CheckEach(ChannelCapabilities, currentState.Channels, newState.Channels, acquisitionState, results);
 
             return results;
         }
 
-        private bool HasOnePerCapability(ReadOnlyCollection<ChannelState> channels)
+        /// <summary>
+        /// When both states hold one item per capabilities object, checks each item (current and
+        /// new) against its capabilities and adds the results; otherwise checks none.
+        /// </summary>
+        internal static void CheckEach(IReadOnlyList<StateValidator> capabilities, IReadOnlyList<object> currentItems,
+            IReadOnlyList<object> newItems, AcquisitionStates acquisitionState, ValidationResults results)
         {
-            return channels != null && channels.Count == ChannelCapabilities.Count;
+            if (currentItems == null || newItems == null
+                || currentItems.Count != capabilities.Count || newItems.Count != capabilities.Count)
+            {
+                return;
+            }
+
+            for (int i = 0; i < capabilities.Count; ++i)
+            {
+                results.AddAllResults(capabilities[i].CheckState(currentItems[i], newItems[i], acquisitionState));
+            }
         }
 
         /// <summary>
