@@ -45,6 +45,11 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Capabilities
             {
                 return;
             }
+            if (((acquisitionState & AcquisitionStates.Paused) != 0) &&
+                ((capability.WriteAccess & WriteAccess.WhenPaused) != 0))
+            {
+                return;
+            }
             // AnyState permits the change in every acquisition state.
             if ((capability.WriteAccess & WriteAccess.AnyState) != 0)
             {

@@ -123,8 +123,6 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.EBSD
             int hash = unchecked((int)2166136261);
             hash = (hash * 16777619) ^ this.X.GetHashCode();
             hash = (hash * 16777619) ^ this.Y.GetHashCode();
-            hash = (hash * 16777619) ^ this.ImageSize?.GetHashCode() ?? 0;
-            hash = (hash * 16777619) ^ this.MaxFrameRate.GetHashCode();
             return hash;
         }
 

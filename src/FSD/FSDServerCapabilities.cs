@@ -70,12 +70,16 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
         #region Methods
 
         /// <summary>
-        /// Checks the channels (base check), then the math channel count and each math channel,
-        /// then the configuration; every failure is gathered in one result set.
+        /// Requires both settings to be FSDServerState, then checks the channels (base check), the
+        /// math channel count (null math channels count as none) and each math channel, then the
+        /// configuration; every failure is gathered in one result set.
         /// </summary>
         internal override ValidationResults CheckState(object currentSettings, object newSettings, AcquisitionStates acquisitionState)
         {
-            ValidationResults results = base.CheckState(currentSettings, newSettings, acquisitionState);
+            if (currentSettings == null || newSettings == null)
+            {
+                throw new ArgumentNullException();
+            }
 
             FSDServerState currentState = currentSettings as FSDServerState;
             FSDServerState newState = newSettings as FSDServerState;
@@ -85,7 +89,9 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.FSD
                 throw new ArgumentException();
             }
 
-            GetMathChannelsValidator().Validate(newState.MathChannels, results);
+            ValidationResults results = base.CheckState(currentSettings, newSettings, acquisitionState);
+
+            GetMathChannelsValidator().Validate(newState.MathChannels ?? Array.AsReadOnly(new FSDMathChannelState[0]), results);
 
             CheckEach(MathChannelCapabilities, currentState.MathChannels, newState.MathChannels, acquisitionState, results);
 

@@ -40,6 +40,13 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
         }
 
         [Fact]
+        public void WhenPausedAcceptsAChangeWhilePausedAndRefusesItWhileAcquiring()
+        {
+            Assert.Empty(Change(WriteAccess.WhenPaused, AcquisitionStates.Paused));
+            Assert.Equal(new[] { Refusal }, Change(WriteAccess.WhenPaused, AcquisitionStates.Acquiring));
+        }
+
+        [Fact]
         public void NoneRefusesEveryChange()
         {
             Assert.Equal(new[] { Refusal }, Change(WriteAccess.None, AcquisitionStates.Idle));

@@ -64,9 +64,10 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
             var slow = new BinningMode(2, 2, new Size(640, 480), "Slow", 30);
 
             AssertEqual(fast, new BinningMode(fast));
+            AssertEqual(fast, new BinningMode(2, 2, new Size(320, 240), "Fast", 60));
             AssertNotEqual(fast, slow);
             AssertNotEqual(fast, new BinningMode(4, 2, new Size(640, 480), "Fast", 60));
-            Assert.True(FromVersionZeroContract(slow).Equals(fast));
+            AssertEqual(FromVersionZeroContract(slow), fast);
             Assert.True(fast > slow);
             Assert.True(slow < fast);
             Assert.False(fast < new BinningMode(1, 1, null, null, 60));

@@ -14,21 +14,26 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
     /// </summary>
     public class ImagingCapabilitiesTests
     {
-        private static FSDServerCapabilities FsdCapabilities(int channels = 2, int mathChannels = 1)
+        /// <summary>
+        /// Each channel and math channel has its own upper limit (pedestal 100, 150; denominator
+        /// 16, 8), so a result can only come from the channel whose limit it names.
+        /// </summary>
+        private static FSDServerCapabilities FsdCapabilities(int channels = 2, int mathChannels = 2)
         {
             var capabilities = new FSDServerCapabilities(channels, mathChannels);
-            foreach (FSDChannelCapabilities channel in capabilities.ChannelCapabilities)
+            for (int i = 0; i < channels; ++i)
             {
+                var channel = (FSDChannelCapabilities)capabilities.ChannelCapabilities[i];
                 channel.AnalogueGain = new CapabilityList<short> { 1, 2 };
                 channel.AnalogueOffset = new CapabilityRange<double>(-1, 1);
                 channel.DigitalGain = new CapabilityRange<int>(1, 8);
                 channel.Numerator = new CapabilityRange<sbyte>(1, 4);
-                channel.Pedestal = new CapabilityRange<int>(0, 100);
+                channel.Pedestal = new CapabilityRange<int>(0, 100 + 50 * i);
             }
 
-            foreach (var mathChannel in capabilities.MathChannelCapabilities)
+            for (int i = 0; i < mathChannels; ++i)
             {
-                mathChannel.Denominator = new CapabilityRange<ushort>(1, 16);
+                capabilities.MathChannelCapabilities[i].Denominator = new CapabilityRange<ushort>(1, (ushort)(16 >> i));
             }
 
             var configuration = capabilities.ConfigurationCapabilities;
@@ -41,7 +46,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
             return capabilities;
         }
 
-        private static FSDServerState FsdState(Action<FSDChannelState, FSDMathChannelState, FSDConfiguration> change = null, int channels = 2, int mathChannels = 1)
+        private static FSDServerState FsdState(Action<FSDChannelState, FSDMathChannelState, FSDConfiguration> change = null, int channels = 2, int mathChannels = 2)
         {
             var channel = new FSDChannelState { AnalogueGain = 1, DigitalGain = 1, Numerator = 1 };
             var mathChannel = new FSDMathChannelState { Denominator = 1 };
@@ -65,16 +70,15 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
 
             var results = CheckFsd(FsdState((channel, mathChannel, configuration) =>
             {
-                channel.Pedestal = 200;
-                mathChannel.Denominator = 20;
+                channel.Pedestal = 120;
+                mathChannel.Denominator = 12;
                 configuration.Width = 2000;
             }));
 
             Assert.Equal(new[]
             {
-                "Invalid pedestal : 200.Valid range is 0 to 100.",
-                "Invalid pedestal : 200.Valid range is 0 to 100.",
-                "Invalid denominator : 20.  Valid range is 1 to 16.",
+                "Invalid pedestal : 120.Valid range is 0 to 100.",
+                "Invalid denominator : 12.  Valid range is 1 to 8.",
                 "Invalid width : 2000.  Valid range is 1 to 1024.",
             }, results);
         }
@@ -83,7 +87,23 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
         public void WrongNumbersOfChannelsAndMathChannelsAreReported()
         {
             Assert.Equal(new[] { "Invalid number of channels : 3.  There are 2 channels available." }, CheckFsd(FsdState(channels: 3)));
-            Assert.Equal(new[] { "Invalid number of math channels : 0.  There are 1 math channels available." }, CheckFsd(FsdState(mathChannels: 0)));
+            Assert.Equal(new[] { "Invalid number of math channels : 0.  There are 2 math channels available." }, CheckFsd(NoMathChannels()));
+        }
+
+        [Fact]
+        public void NoMathChannelsPassAgainstAServerWithNone()
+        {
+            Assert.True(FsdCapabilities(mathChannels: 0).CheckState(NoMathChannels(), NoMathChannels(), AcquisitionStates.Idle).IsValid);
+        }
+
+        /// <summary>
+        /// A valid state built without math channels, which leaves MathChannels null.
+        /// </summary>
+        private static FSDServerState NoMathChannels()
+        {
+            var state = new FSDServerState(FsdState().Channels.Cast<FSDChannelState>().ToArray());
+            state.ConfigurationData = FsdState().ConfigurationData;
+            return state;
         }
 
         [Fact]
@@ -96,7 +116,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
         [Fact]
         public void FsdSettingsOfAnotherTypeThrow()
         {
-            var micsState = new MicsImageServerState(3);
+            var micsState = new MicsImageServerState(2);
 
             Assert.Throws<ArgumentException>(() => FsdCapabilities().CheckState(FsdState(), new FSDConfiguration(), AcquisitionStates.Idle));
             Assert.Throws<ArgumentException>(() => FsdCapabilities().CheckState(micsState, micsState, AcquisitionStates.Idle));
