@@ -17,16 +17,20 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
         };
 
         [Fact]
-        public void OffsetsInsideTheRangesPassAndAnXOffsetOutsideIsNamed()
+        public void OffsetsInsideTheRangesPassAndOffsetsOutsideTheirOwnRangeAreNamed()
         {
             var current = new DriftCorrectionServerState();
 
             Assert.True(Capabilities.CheckState(current, new DriftCorrectionServerState { TotalOffsetX = -2, TotalOffsetY = 1 }, AcquisitionStates.Acquiring).IsValid);
 
-            var results = Capabilities.CheckState(current, new DriftCorrectionServerState { TotalOffsetX = 3 }, AcquisitionStates.Idle);
+            // A Y offset of 2 lies inside the X range but outside its own.
+            var results = Capabilities.CheckState(current, new DriftCorrectionServerState { TotalOffsetX = 3, TotalOffsetY = 2 }, AcquisitionStates.Idle);
 
-            Assert.Equal(new[] { "Invalid X offset : 3.  Valid range is -2 to 2." }, results.Select(r => r.Message));
-            Assert.Equal("TotalOffsetX", results.Single().Key);
+            Assert.Equal(new[]
+            {
+                ("TotalOffsetX", "Invalid X offset : 3.  Valid range is -2 to 2."),
+                ("TotalOffsetY", "Invalid Y offset : 2.  Valid range is -1 to 1."),
+            }, results.Select(r => (r.Key, r.Message)));
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
         public void DetectorControlParameterIsFoundIgnoringCaseAndOfItsType()
         {
             var gain = new DetectorControlParameter<double>("Gain", 2);
-            var parameters = new DetectorControlParameters { gain, new DetectorControlParameter<int>("Offset", 5) };
+            var parameters = new DetectorControlParameters { new DetectorControlParameter<int>("Offset", 5), gain };
 
             Assert.Same(gain, parameters.FindParameter("GAIN"));
             Assert.Same(gain, parameters.FindParameter("gain", typeof(double)));
@@ -46,7 +46,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
         public void DiagnosticParameterIsFoundIgnoringCaseAndOfItsType()
         {
             var temperature = new DiagnosticParameter<double>("Temperature", 21.5);
-            var parameters = new DiagnosticParameters { temperature, new DiagnosticParameter<int>("Fan", 3) };
+            var parameters = new DiagnosticParameters { new DiagnosticParameter<int>("Fan", 3), temperature };
 
             Assert.Same(temperature, parameters.FindParameter("TEMPERATURE"));
             Assert.Same(temperature, parameters.FindParameter("temperature", typeof(double)));

@@ -17,12 +17,13 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
 
         /// <summary>
         /// Capabilities whose ranges and lists hold the settings' default values; the optional
-        /// signals and corrections are all unsupported.
+        /// signals and corrections are all unsupported. Ranges of one type differ from each other,
+        /// so a value checked against the wrong range gives another result.
         /// </summary>
         private static WdsAcquisitionCapabilities Capabilities()
         {
             var unsupported = new Capability<bool>(false, WriteAccess.WhenIdle);
-            var polarities = new CapabilityList<SignalPolarity> { SignalPolarity.Unknown, SignalPolarity.ActiveHigh };
+            var polarities = new CapabilityList<SignalPolarity>(WriteAccess.WhenIdle) { SignalPolarity.Unknown, SignalPolarity.ActiveHigh };
             var times = Range(TimeSpan.Zero, TimeSpan.FromSeconds(10));
 
             return new WdsAcquisitionCapabilities
@@ -37,7 +38,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
                     CrystalChange = new WdsCrystalChangeCapabilities
                     {
                         MechanismType = new CapabilityList<CrystalChangeMechanismType> { CrystalChangeMechanismType.Unknown },
-                        NumberOfCrystals = Range<byte>(0, 4),
+                        NumberOfCrystals = Range<byte>(0, 8),
                         Position = Range<byte>(0, 3),
                     },
                     GateValve = new WdsGateValveCapabilities
@@ -82,7 +83,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
                 TimerCounter = new WdsTimerCounterCapabilities
                 {
                     Mode = new CapabilityList<WdsTimerCounterMode> { WdsTimerCounterMode.None, WdsTimerCounterMode.PresetTime },
-                    PresetCount = Range(0, 1000),
+                    PresetCount = Range(0, 500),
                     PresetTime = times,
                 },
                 Vacuum = new WdsVacuumCapabilities
@@ -128,9 +129,9 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
             return state;
         }
 
-        private static string[] Check(WdsServerState newState, WdsAcquisitionCapabilities capabilities = null)
+        private static string[] Check(WdsServerState newState, WdsAcquisitionCapabilities capabilities = null, AcquisitionStates acquisitionState = AcquisitionStates.Idle)
         {
-            return (capabilities ?? Capabilities()).CheckState(State(), newState, AcquisitionStates.Idle).Select(r => r.Message).ToArray();
+            return (capabilities ?? Capabilities()).CheckState(State(), newState, acquisitionState).Select(r => r.Message).ToArray();
         }
 
         [Fact]
@@ -138,18 +139,46 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Tests
         {
             Assert.Empty(Check(State(s => s.AcquisitionMode = WdsAcquisitionMode.Scan)));
             Assert.Equal(new[] { "Invalid acquisition mode : MCA." }, Check(State(s => s.AcquisitionMode = WdsAcquisitionMode.MCA)));
+            Assert.Equal(new[] { "Cannot change the requested property at this time.  Property : AcquisitionMode." },
+                Check(State(s => s.AcquisitionMode = WdsAcquisitionMode.Scan), acquisitionState: AcquisitionStates.Acquiring));
         }
 
         [Fact]
-        public void SubsystemFailuresReachTheResults()
+        public void EverySubsystemIsCheckedAgainstItsOwnRanges()
         {
-            var results = Check(State(s =>
+            var newState = State(s =>
             {
+                s.Mapout.MaximumVoltage = 20;
+                s.Mapping.DwellTime = TimeSpan.FromSeconds(20);
+                s.MCA.DirectADC = true;
+                s.Motor.CrystalChange.Position = 5;
+                s.Motor.GateValve.CloseRequestInputSignalPolarity = SignalPolarity.ActiveLow;
                 s.Motor.Lambda.Position = 500;
-                s.Vacuum.MicroscopeVacuumInputSignalEnable = true;
-            }));
+                s.Motor.Slit.Position = 50;
+                s.PHA.LowerLimit = 5;
+                s.Ratemeter.AveragingLength = 20;
+                s.TimerCounter.PresetCount = 700;
+                s.Vacuum.VacuumGaugeThresholdADCValue = 5000;
+                s.WavelengthScan.NumberOfBins = 2000;
+            });
 
-            Assert.Equal(new[] { "Invalid lambda position: 500.", "Microscope vacuum input signal not supported." }, results);
+            var results = Capabilities().CheckState(State(), newState, AcquisitionStates.Idle).Select(r => (r.Key, r.Message));
+
+            Assert.Equal(new[]
+            {
+                ("MaximumVoltage", "Invalid mapout maximum voltage: 20."),
+                ("DwellTime", "Invalid dwell time: 00:00:20."),
+                ("", "Direct ADC not supported."),
+                ("Position", "Invalid position: 5."),
+                ("CloseRequestInputSignalPolarity", "Invalid close request input signal polarity: ActiveLow."),
+                ("Position", "Invalid lambda position: 500."),
+                ("Position", "Invalid slit position: 50."),
+                ("LowerLimit", "Invalid lower limit: 5."),
+                ("AveragingLength", "Invalid ratemeter averaging length: 20."),
+                ("PresetCount", "Invalid preset count: 700."),
+                ("VacuumGaugeThresholdADCValue", "Invalid vacuum gauge threshold ADC value: 5000."),
+                ("NumberOfBins", "Invalid number of bins: 2000."),
+            }, results);
         }
 
         [Fact]
