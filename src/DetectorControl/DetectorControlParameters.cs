@@ -63,8 +63,8 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.DetectorControl
         {
             IDetectorControlParameter parameter = FindParameter(id);
             // Exact runtime type match: a subclass of type does not pass. A null Value has no
-            // type, so GetType throws NullReferenceException before any comparison.
-            if (parameter.Value.GetType() != type)
+            // type and does not pass either.
+            if (parameter.Value?.GetType() != type)
             {
                 throw new DetectorControlParameterInvalidException(
                   string.Format(

@@ -70,9 +70,9 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Diagnostics
         {
             IDiagnosticParameter parameter = this.FindParameter(id);
 
-            // Requires an exact type match, so a derived type does not pass. A null Value throws
-            // NullReferenceException here.
-            if (parameter.Value.GetType() != type)
+            // Requires an exact type match, so a derived type does not pass. A null Value has no
+            // type and does not pass either.
+            if (parameter.Value?.GetType() != type)
             {
                 throw new DiagnosticParameterInvalidException(string.Format(CultureInfo.InvariantCulture, "Parameter {0} is not of the expected type.", id));
             }

@@ -5,6 +5,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
   /// <summary>
   /// Data contract for WDS motor settings.
   /// </summary>
+  [DataContract(Namespace = Globals.WdsNamespace)]
   public class WdsMotorSettings
   {
     /// <summary>
