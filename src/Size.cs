@@ -52,9 +52,9 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H
 
       // If parameter cannot be cast to Size return false.
       Size other = obj as Size;
-      // Casting null to Size forces the overloaded == operator; that operator checks reference
-      // equality first, so this does not recurse.
-      if (other == (Size)null)
+      // This uses the overloaded == operator, which checks for null by reference first, so it
+      // does not recurse.
+      if (other == null)
       {
         return false;
       }

@@ -63,9 +63,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Imaging.Mics
                 throw new InvalidOperationException("Must initialize capabilities object before calling CheckState.");
             }
 
-            ValidationResults results = base.CheckState(currentSettings, newSettings, acquisitionState);
-
-            return results;
+            return base.CheckState(currentSettings, newSettings, acquisitionState);
         }
 
         #endregion
