@@ -49,7 +49,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Diagnostics
 			/// <summary>
 			/// FPGA register value
 			/// </summary>
-			public const string FpgaRegister_Value = "Value";
+			public const string FpgaRegister_Value = Common_Value;
 		}
 	}
 }
