@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;

@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using NORVOLOR.Mustang.Acquisition.CommonData.E2H.Acquisition;
