@@ -7,7 +7,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.RegionOfInterest
 	/// <summary>
 	/// Definition of a normal area of interest.
 	/// </summary>
-	[DataContract(Namespace = "http://schemas.example/acquisition/common/roi")]
+	[DataContract(Namespace = Globals.RoiNamespace)]
 	public class NormalizedRegionOfInterest
 	{
 		/// <summary>

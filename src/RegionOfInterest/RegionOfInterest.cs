@@ -7,7 +7,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.RegionOfInterest
 	/// <summary>
 	/// Definition of a region of interest.
 	/// </summary>
-	[DataContract(Namespace = "http://schemas.example/acquisition/common/roi")]
+	[DataContract(Namespace = Globals.RoiNamespace)]
 	public class RegionOfInterest
 	{
 		/// <summary>

@@ -5,7 +5,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
   /// <summary>
   /// Data contract for WDS gate valve settings.
   /// </summary>
-  [DataContract(Namespace = "http://schemas.example/acquisition/common/wd")]
+  [DataContract(Namespace = Globals.WdsNamespace)]
   public class WdsGateValveSettings
   {
     /// <summary>

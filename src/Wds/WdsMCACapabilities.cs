@@ -9,7 +9,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
   /// <summary>
   /// Data contract for WDS MCA capabilities.
   /// </summary>
-  [DataContract(Namespace = "http://schemas.example/acquisition/common/wd")]
+  [DataContract(Namespace = Globals.WdsNamespace)]
   public class WdsMCACapabilities : StateValidator
   {
     [DataMember]

@@ -10,7 +10,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
   /// <summary>
   /// Data contract for WDS mapout capabilities.
   /// </summary>
-  [DataContract(Namespace = "http://schemas.example/acquisition/common/wd")]
+  [DataContract(Namespace = Globals.WdsNamespace)]
   public class WdsMapoutCapabilities : StateValidator
   {
     [DataMember]

@@ -6,7 +6,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
   /// <summary>
   /// Data contract for wavelength dispersive mapping settings.
   /// </summary>
-  [DataContract(Namespace = "http://schemas.example/acquisition/common/wd")]
+  [DataContract(Namespace = Globals.WdsNamespace)]
   public class WdsMappingSettings
   {
     /// <summary>

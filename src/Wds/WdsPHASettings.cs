@@ -6,7 +6,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.E2H.Wds
   /// <summary>
   /// Data contract for WDS PHA settings.
   /// </summary>
-  [DataContract(Namespace = "http://schemas.example/acquisition/common/wd")]
+  [DataContract(Namespace = Globals.WdsNamespace)]
   public class WdsPHASettings
   {
     [DataMember]

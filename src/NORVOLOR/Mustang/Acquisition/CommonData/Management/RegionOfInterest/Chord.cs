@@ -5,7 +5,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Management.RegionOfInterest
 	/// <summary>
 	/// One scan line segment: its start and its length in pixels.
 	/// </summary>
-	[DataContract(Namespace = "http://schemas.example/acquisition/common/roi")]
+	[DataContract(Namespace = E2H.Globals.RoiNamespace)]
 	public class Chord
 	{
 		/// <summary>

@@ -6,7 +6,7 @@ namespace NORVOLOR.Mustang.Acquisition.CommonData.Management.RegionOfInterest
 	/// <summary>
 	/// The chords of a scan.
 	/// </summary>
-	[CollectionDataContract(Namespace = "http://schemas.example/acquisition/common/roi")]
+	[CollectionDataContract(Namespace = E2H.Globals.RoiNamespace)]
 	public class ChordList : List<Chord>
 	{
 	}
